@@ -110,12 +110,8 @@ public class Host
 			GameObject menu = Add("Menu"), loading = Add("Loading", false);
 			GameObject background = Add("Background");
 			background.AddComponent<fitScreen>().arkaplan = Texture(background);
-			foreach (string name in new[] { "FreeRun", "Races", "Quit" }) {
-				dynamic button = Button<MainMenuScriptCsharp>(name, menu, loading);
-				button.levelToLoad = "LevelSelection";
-				button.ButtonName = name;
-				button.QuitButton = name == "Quit";
-			}
+			foreach (string name in new[] { "FreeRun", "Races", "Quit" })
+				LevelButton(name, "LevelSelection", menu, loading).QuitButton = name == "Quit";
 			fitMenuElements fit = menu.AddComponent<fitMenuElements>();
 			fit.freeRunButton = Find("FreeRun").GetComponent<GUITexture>();
 			fit.racesButton = Find("Races").GetComponent<GUITexture>();
@@ -125,12 +121,8 @@ public class Host
 		case "LevelSelection":
 			menu = Add("Menu");
 			loading = Add("Loading", false);
-			foreach (string name in new[] { "DistopiaCity", "CarLunapark" }) {
-				dynamic tile = Button<MainMenuScriptCsharp>(name, menu, loading);
-				tile.levelToLoad = "CarSelection";
-				tile.ButtonName = name;
-				tile.guiTexture.pixelInset = new Rect(0, 0, 256, 256);
-			}
+			foreach (string name in new[] { "DistopiaCity", "CarLunapark" })
+				LevelButton(name, "CarSelection", menu, loading).guiTexture.pixelInset = new Rect(0, 0, 256, 256);
 			FitMenuElements_LevelSelectionScene tiles = menu.AddComponent<FitMenuElements_LevelSelectionScene>();
 			tiles.distopiaCity = Find("DistopiaCity").GetComponent<GUITexture>();
 			tiles.carLunapark = Find("CarLunapark").GetComponent<GUITexture>();
@@ -157,8 +149,9 @@ public class Host
 		case "DistopiaCity":
 		case "CarLunapark":
 			Add("Race").AddComponent<CarSelection>().cars = Cars(false);
-			Add("SteerLeft").AddComponent<CarLeftButton>().button = Texture(Find("SteerLeft"), new Rect(0, 0, 200, 200)).texture;
-			Add("SteerRight").AddComponent<CarRightButton>().button = Texture(Find("SteerRight"), new Rect(Screen.width - 200, 0, 200, 200)).texture;
+			GameObject left = Add("SteerLeft"), right = Add("SteerRight");
+			left.AddComponent<CarLeftButton>().button = Texture(left, new Rect(0, 0, 200, 200)).texture;
+			right.AddComponent<CarRightButton>().button = Texture(right, new Rect(Screen.width - 200, 0, 200, 200)).texture;
 			break;
 		default:
 			Console.WriteLine("no scene " + scene);
@@ -208,6 +201,14 @@ public class Host
 		return button;
 	}
 
+	MainMenuScriptCsharp LevelButton(string name, string level, GameObject menu, GameObject loading)
+	{
+		MainMenuScriptCsharp button = Button<MainMenuScriptCsharp>(name, menu, loading);
+		button.levelToLoad = level;
+		button.ButtonName = name;
+		return button;
+	}
+
 	void Print()
 	{
 		Console.WriteLine("scene " + scene);
@@ -216,7 +217,7 @@ public class Host
 			GUITexture texture = o.GetComponent<GUITexture>();
 			if (texture != null) {
 				Rect r = texture.pixelInset;
-				line += " texture " + (texture.texture == null ? "none" : texture.texture.name) + " inset " + r.x + "," + r.y + " " + r.width + "x" + r.height;
+				line += " texture " + texture.texture.name + " inset " + r.x + "," + r.y + " " + r.width + "x" + r.height;
 			}
 			if (o.guiText != null)
 				line += " offset " + o.guiText.pixelOffset.x + "," + o.guiText.pixelOffset.y;
