@@ -160,10 +160,13 @@ public class JobTests
 	}
 
 	[Fact]
-	public void StepBackPastTheFirstCarHidesEveryCar()
+	public void StepBackStepsDownTheSharedIndexAndStopsAtTheFirstCar()
 	{
-		Run("load CarSelection", "click StepBack");
-		Assert.Equal(new[] { false, false, false }, Active(cars));
+		CarSelectButton.showCar = 0;
+		Run("load CarSelection", "click Next", "click Next", "click StepBack");
+		Assert.Equal(new[] { false, true, false }, Active(cars));
+		Run("click StepBack", "click StepBack");
+		Assert.Equal(new[] { true, false, false }, Active(cars));
 	}
 
 	[Fact]
