@@ -10,11 +10,13 @@ public class fitMenuElements : MonoBehaviour {
 	/// <summary>
 	/// Integer math multiplies before dividing, so a 1920x1080 screen gives 576x270 buttons.
 	/// </summary>
-	int widthRatio=(Screen.width)*30/100;
-	int heightRatio=(Screen.height)*25/100;
+	int widthRatio;
+	int heightRatio;
 
 	// Use this for initialization
 	void Start () {
+		widthRatio=(Screen.width)*30/100;
+		heightRatio=(Screen.height)*25/100;
 		quitButton.pixelInset=new Rect(0,0,widthRatio,heightRatio);
 		Debug.Log(Screen.width);
 		Debug.Log(Screen.height);
