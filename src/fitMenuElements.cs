@@ -10,23 +10,22 @@ public class fitMenuElements : MonoBehaviour {
 	/// <summary>
 	/// Integer math multiplies before dividing, so a 1920x1080 screen gives 576x270 buttons.
 	/// </summary>
-	int widthRatio;
-	int heightRatio;
+	int buttonWidth;
+	int buttonHeight;
 
 	// Use this for initialization
 	void Start () {
-		widthRatio=(Screen.width)*30/100;
-		heightRatio=(Screen.height)*25/100;
-		quitButton.pixelInset=new Rect(0,0,widthRatio,heightRatio);
+		buttonWidth=(Screen.width)*30/100;
+		buttonHeight=(Screen.height)*25/100;
+		quitButton.pixelInset=new Rect(0,0,buttonWidth,buttonHeight);
 		Debug.Log(Screen.width);
 		Debug.Log(Screen.height);
 
 		// Right-aligns the button column, and racesButton sits one button height higher.
-		int buttonspos1=Screen.width-widthRatio;
-		int buttonspos2 = heightRatio;
-		freeRunButton.pixelInset = new Rect(buttonspos1, 0, widthRatio, heightRatio);
-		Debug.Log (widthRatio.ToString() + "@" + heightRatio.ToString());
-		racesButton.pixelInset = new Rect(buttonspos1, buttonspos2, widthRatio, heightRatio);
+		int buttonsX=Screen.width-buttonWidth;
+		freeRunButton.pixelInset = new Rect(buttonsX, 0, buttonWidth, buttonHeight);
+		Debug.Log (buttonWidth.ToString() + "@" + buttonHeight.ToString());
+		racesButton.pixelInset = new Rect(buttonsX, buttonHeight, buttonWidth, buttonHeight);
 	}
 	
 	// Update is called once per frame
